@@ -276,7 +276,9 @@ namespace SWAT4_Assistant
 		{
 			try
 			{
-				editor.Save();
+				Exception saveError = editor.Save();
+				if (saveError != null)
+					throw saveError;
 				return true;
 			}
 			catch (Exception ex)

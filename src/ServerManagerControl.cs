@@ -13,6 +13,8 @@ namespace SWAT4_Assistant
         /// </summary>
         int _elapsedSecs;
         bool _needsRestart, _launching;
+        // Set once the log of the current stop was looked at for a crash.
+        bool _crashChecked;
 
         public ServerManagerControl()
         {
@@ -76,7 +78,30 @@ namespace SWAT4_Assistant
                     _needsRestart = true;
 
                 LoadDedicatedServerLog();
+
+                if (SaveLogOnCrash && !_crashChecked)
+                    SaveCrashLog();
             }            
+        }
+
+        /// <summary>
+        /// Copies a log that does not end gracefully beside it, with the date and time in its name.
+        /// </summary>
+        void SaveCrashLog()
+        {
+            _crashChecked = true;
+            string logPath = Path.GetDirectoryName(lblPath.Text) + "\\" + Path.GetFileNameWithoutExtension(lblPath.Text) + ".log";
+
+            try {
+                if (!File.Exists(logPath) || new ServerLogAnalysis(File.ReadAllLines(logPath)).GracefullyTerminated)
+                    return;
+
+                string copyPath = Path.ChangeExtension(logPath, null) + " crash " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".log";
+                File.Copy(logPath, copyPath);
+                TocControl.AddNotification("Server log saved to \"" + copyPath + "\"", TocControl.NotifyType.Success);
+            } catch (Exception ex) {
+                TocControl.AddNotification(ex.Message, TocControl.NotifyType.Error);
+            }
         }
 
         void LoadDedicatedServerLog()
@@ -133,6 +158,7 @@ namespace SWAT4_Assistant
                 // The timer starts only if Process.Start did not throw. A failure posts two
                 // notifications: a summary and the exception message.
                 Process.Start(psi);
+                _crashChecked = false;
                 timer.Start();
             } catch (Exception ex) {
                 TocControl.AddNotification("Unable to start server", TocControl.NotifyType.Error);

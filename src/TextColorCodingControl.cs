@@ -4,7 +4,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using RavSoft.GoogleTranslator;
-using SWAT4_Assistant.Extensions;
 using SWAT4_Assistant.Properties;
 
 namespace SWAT4_Assistant
