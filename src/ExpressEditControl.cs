@@ -187,10 +187,11 @@ namespace SWAT4_Assistant
 				string path2 = Properties.Settings.Default.SwatDir + "\\ContentExpansion\\Maps\\swat_splashscene.s4m";
 				try
 				{
-					// This is a relative path, so the backups folder is created under the current
-					// working directory.
-					if (!Directory.Exists("backups\\"))
-						Directory.CreateDirectory("backups\\");
+					// The backups folder is under the current working directory. The path is made
+					// absolute, as Mono maps the backslashes of absolute paths only.
+					string backups = Path.GetFullPath("backups") + "\\";
+					if (!Directory.Exists(backups))
+						Directory.CreateDirectory(backups);
 
 					if (File.Exists(path1))
 					{
@@ -199,7 +200,7 @@ namespace SWAT4_Assistant
 						// read-only.
 						fileInfo.Attributes = FileAttributes.Normal;
 
-						string path3 = "backups\\" + Path.GetFileNameWithoutExtension(path1) + " - orig backup.s4m";
+						string path3 = backups + Path.GetFileNameWithoutExtension(path1) + " - orig backup.s4m";
 						if (!File.Exists(path3))
 						{
 							fileInfo.MoveTo(path3);
@@ -213,7 +214,7 @@ namespace SWAT4_Assistant
 						FileInfo fileInfo2 = new FileInfo(path2);
 						fileInfo2.Attributes = FileAttributes.Normal;
 
-						string path4 = "backups\\" + Path.GetFileNameWithoutExtension(path2) + " - TSS backup.s4m";
+						string path4 = backups + Path.GetFileNameWithoutExtension(path2) + " - TSS backup.s4m";
 						if (!File.Exists(path4))
 						{
 							fileInfo2.MoveTo(path4);

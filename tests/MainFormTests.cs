@@ -1,0 +1,60 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SWAT4_Assistant.Properties;
+using Xunit;
+
+namespace SWAT4_Assistant.Tests
+{
+    public class MainFormTests
+    {
+        [Fact]
+        public void StartsWithEveryPageAndTheNotificationsPanel()
+        {
+            Gui.NewGameFolder();
+            using (MainForm form = Gui.ShowMainForm())
+            {
+                TabControl tabs = Gui.Find<TabControl>(form, "tabControl");
+                Assert.Equal(new[] { "Express Edit", "Ini Editor", "Archetypes", "Screenshots", "Server Manager", "Text Color Coding", "File Deployer" },
+                    tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.True(Gui.Find<TocControl>(form, "tocControl").Visible);
+
+                // The game folder in the settings fills the ini lists and the archetype grid.
+                Assert.Contains("SWAT4.ini", Gui.Find<FileNameComboBox>(form, "comboContentFiles").Items.Cast<string>());
+                Assert.Equal(3, Gui.Find<DataGridView>(Gui.Find<Control>(form, "archetypeListerControl"), "dataGridView").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void UnsetGameFolderIsReported()
+        {
+            Gui.NewGameFolder();
+            Settings.Default.SwatDir = "";
+            using (MainForm form = Gui.ShowMainForm())
+            {
+                Gui.Click(form, "btnEnableDevTools");
+                Assert.Equal("Error: " + Misc._DirNotSet, Gui.Notifications(form).Last());
+            }
+        }
+
+        [Fact]
+        public void UseBlankBackdropBacksUpAndWritesTheMaps()
+        {
+            string game = Gui.NewGameFolder();
+            string[] backups = { Path.GetFullPath("backups/swat_splashscene - orig backup.s4m"), Path.GetFullPath("backups/swat_splashscene - TSS backup.s4m") };
+            foreach (string backup in backups)
+                File.Delete(backup);
+
+            using (MainForm form = Gui.ShowMainForm())
+            {
+                Gui.Answer(DialogResult.Yes);
+                Gui.Click(form, "btnUseBackDrop");
+            }
+
+            foreach (string backup in backups)
+                Assert.StartsWith("Placeholder for the game map", File.ReadAllText(backup));
+            Assert.Equal(Resources.swat_splashscene, File.ReadAllBytes(Path.Combine(game, "Content", "Maps", "swat_splashscene.s4m")));
+            Assert.Equal(Resources.swat_splashscene, File.ReadAllBytes(Path.Combine(game, "ContentExpansion", "Maps", "swat_splashscene.s4m")));
+        }
+    }
+}
