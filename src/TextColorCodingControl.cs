@@ -27,8 +27,8 @@ namespace SWAT4_Assistant
             txtDelayedInput.Text = txtDelayedInput.Text.Insert(txtDelayedInput.SelectionStart, colorTag);
 
             // Adjust the cursor of the input box if we can
-            if (prevCursorPos + 11 < txtDelayedInput.TextLength)
-                txtDelayedInput.SelectionStart = prevCursorPos + 11;
+            if (prevCursorPos + colorTag.Length <= txtDelayedInput.TextLength)
+                txtDelayedInput.SelectionStart = prevCursorPos + colorTag.Length;
             else if (prevCursorPos < txtDelayedInput.TextLength)
                 txtDelayedInput.SelectionStart = prevCursorPos;
 

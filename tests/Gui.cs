@@ -34,6 +34,11 @@ namespace SWAT4_Assistant.Tests
             File.Copy(server, Path.Combine(dir, "ContentExpansion", "System", "Swat4XDedicatedServer.exe"));
             Run("chmod", "+x", Path.Combine(dir, "Content", "System", "Swat4DedicatedServer.exe"), Path.Combine(dir, "ContentExpansion", "System", "Swat4XDedicatedServer.exe"));
 
+            // The desktop and pictures folders of this run, which Mono reads from these variables.
+            Directory.CreateDirectory(Path.Combine(dir, "Desktop"));
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(dir, "Desktop"));
+            Environment.SetEnvironmentVariable("XDG_PICTURES_DIR", Path.Combine(dir, "Pictures"));
+
             Settings.Default.Reset();
             Settings.Default.SwatDir = dir;
             return dir;
@@ -53,6 +58,11 @@ namespace SWAT4_Assistant.Tests
             return form;
         }
 
+        public static string[] Lines(string path)
+        {
+            return File.ReadAllLines(path);
+        }
+
         public static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).Single();
@@ -61,6 +71,21 @@ namespace SWAT4_Assistant.Tests
         public static void Click(Control root, string name)
         {
             Find<Button>(root, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static Control Page(MainForm form, string name)
+        {
+            return Find<Control>(form, name);
+        }
+
+        /// <summary>
+        /// Calls a control's protected On... method, as the input that raises it would.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
             Application.DoEvents();
         }
 
@@ -73,18 +98,21 @@ namespace SWAT4_Assistant.Tests
         }
 
         /// <summary>
-        /// Answers the next modal dialog that opens: handle may fill it, then it is closed with
+        /// Answers the next modal dialogs that open: handle may fill each, then it is closed with
         /// result, by its button of that name where it has one.
         /// </summary>
-        public static void Answer(DialogResult result, Action<Form> handle = null)
+        public static void Answer(DialogResult result, Action<Form> handle = null, int dialogs = 1)
         {
             Timer timer = new Timer { Interval = 50 };
+            Form answered = null;
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f != answered);
                 if (dialog == null)
                     return;
-                timer.Dispose();
+                answered = dialog;
+                if (--dialogs == 0)
+                    timer.Dispose();
                 if (handle != null)
                     handle(dialog);
                 // A message box sets its result from its own button's click.
