@@ -306,7 +306,8 @@ namespace SWAT4_Assistant
 
 		private void dataGridView_SelectionChanged( object sender, EventArgs e )
 		{
-			if( this.dataGridView.SelectedRows.Count > 0 )
+			// Mono raises this while Rows.Add adds a row, before the row's values are set.
+			if( this.dataGridView.SelectedRows.Count > 0 && this.dataGridView.SelectedRows[0].Cells[0].Value != null )
 			{
 				// Each selection copies the archetype name in column 0 to the clipboard.
 				Clipboard.SetText( this.dataGridView.SelectedRows[0].Cells[0].Value.ToString() );

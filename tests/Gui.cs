@@ -74,9 +74,15 @@ namespace SWAT4_Assistant.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Brings the page's tab to the front, as a button on a hidden tab does not click.
+        /// </summary>
         public static Control Page(MainForm form, string name)
         {
-            return Find<Control>(form, name);
+            Control page = Find<Control>(form, name);
+            Find<TabControl>(form, "tabControl").SelectedTab = (TabPage)page.Parent;
+            Application.DoEvents();
+            return page;
         }
 
         /// <summary>
