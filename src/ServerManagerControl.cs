@@ -185,11 +185,13 @@ namespace SWAT4_Assistant
         void btnPick_Click(object sender, EventArgs e)
         {
             using (OpenFileDialog ofd = new OpenFileDialog()) {
-                ofd.InitialDirectory = Path.GetDirectoryName(lblPath.Text);
+                // GetDirectoryName throws on the empty path left when no server was found.
+                if (lblPath.Text.Length > 0)
+                    ofd.InitialDirectory = Path.GetDirectoryName(lblPath.Text);
                 ofd.Filter = "Executables|*.exe";
 
                 if (ofd.ShowDialog() == DialogResult.OK)
-                    lblPath.Text = ofd.FileName;
+                    ServerPath = ofd.FileName;
             }
         }
 
