@@ -68,6 +68,11 @@ namespace SWAT4_Assistant.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
+        public static T[] FindAll<T>(Control root) where T : Control
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => FindAll<T>(c)).Concat(root.Controls.OfType<T>()).ToArray();
+        }
+
         public static void Click(Control root, string name)
         {
             Find<Button>(root, name).PerformClick();
