@@ -56,5 +56,45 @@ namespace SWAT4_Assistant.Tests
             Assert.Equal(Resources.swat_splashscene, File.ReadAllBytes(Path.Combine(game, "Content", "Maps", "swat_splashscene.s4m")));
             Assert.Equal(Resources.swat_splashscene, File.ReadAllBytes(Path.Combine(game, "ContentExpansion", "Maps", "swat_splashscene.s4m")));
         }
+
+        [Fact]
+        public void ClosingAsksToSaveIniChangesAndKeepsEachPagesStateForTheNextStart()
+        {
+            string game = Gui.NewGameFolder();
+            string server = Path.Combine(game, "ContentExpansion", "System", "Swat4XDedicatedServer.exe");
+            using (MainForm form = Gui.ShowMainForm())
+            {
+                Control archetypes = Gui.Page(form, "archetypeListerControl");
+                Gui.Find<RadioButton>(archetypes, "radioHostage").PerformClick();
+                Gui.Raise(Gui.Find<CheckBox>(archetypes, "chkExcludeTestArch"), "OnClick", System.EventArgs.Empty);
+
+                Control ini = Gui.Page(form, "iniEditorControl");
+                Gui.Find<CheckBox>(ini, "chkReadOnly").Checked = true;
+                FileNameComboBox files = Gui.Find<FileNameComboBox>(ini, "comboContentFiles");
+                files.SelectedIndex = files.Items.IndexOf("User.ini");
+                DataGridView grid = Gui.Find<DataGridView>(ini, "dataGridView");
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Talk";
+                grid.EndEdit();
+
+                ((ServerManagerControl)Gui.Page(form, "serverManagerControl")).ServerPath = server;
+
+                Gui.Answer(DialogResult.Yes);
+                form.Close();
+            }
+
+            Assert.Contains("Enter=Talk", Gui.Lines(Path.Combine(game, "Content", "System", "User.ini")));
+            Settings.Default.Reload();
+            using (MainForm form = Gui.ShowMainForm())
+            {
+                Assert.True(Gui.Find<RadioButton>(form, "radioHostage").Checked);
+                Assert.Equal(new[] { "Civilian", "Employee" }, Gui.Find<DataGridView>(Gui.Page(form, "archetypeListerControl"), "dataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                Assert.True(Gui.Find<CheckBox>(form, "chkReadOnly").Checked);
+                Assert.Equal("User.ini", Gui.Find<FileNameComboBox>(form, "comboContentFiles").SelectedItem);
+                Assert.Equal(server, ((ServerManagerControl)Gui.Page(form, "serverManagerControl")).ServerPath);
+                Assert.Equal(game, Gui.Find<Label>(form, "lblSwatDir").Text);
+            }
+        }
     }
 }
