@@ -119,5 +119,21 @@ namespace SWAT4_Assistant.Tests
                 Assert.False(ini.IsReadOnly);
             }
         }
+
+        [Fact]
+        public void WindowsLineEndsAreKeptAndAMissingSectionIsCreatedOnlyOnRequest()
+        {
+            string path = Path.Combine(Gui.NewGameFolder(), "Test.ini");
+            File.WriteAllText(path, "; comment=kept\r\n[A]\r\nKey=1\r\n\r\n[B]\r\nKey=2\r\n");
+
+            IniEditor editor = new IniEditor(path);
+            Assert.Equal("2", editor.GetValueOfKey("key", "[b]"));
+            Assert.False(editor.ModifyValue("[C]", "Key", "3", false, true));
+            Assert.False(editor.ModifyValue("C", "Key", "3", true, true));
+            Assert.True(editor.ModifyValue("A", "Key", "4", false, false));
+            Assert.Null(editor.Save());
+
+            Assert.Equal("; comment=kept\r\n[A]\r\nKey=4\r\n\r\n[B]\r\nKey=2\r\n\r\n[C]\r\nKey=3", File.ReadAllText(path));
+        }
     }
 }
