@@ -24,11 +24,15 @@ namespace SWAT4_Assistant.ExtendedControls
         [Category("Appearance")]
         public Color SelectedColor { get; set; }
 
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            DrawSpectrum();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (_spectrum == null || _spectrum.Size != this.ClientSize)
-                DrawSpectrum();
             if (_spectrum != null)
                 e.Graphics.DrawImageUnscaled(_spectrum, Point.Empty);
         }
@@ -36,8 +40,6 @@ namespace SWAT4_Assistant.ExtendedControls
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            if (_spectrum == null || _spectrum.Size != this.ClientSize)
-                DrawSpectrum();
             if (_spectrum == null)
                 return;
 
