@@ -38,6 +38,8 @@ namespace SWAT4_Assistant.Tests
             Directory.CreateDirectory(Path.Combine(dir, "Desktop"));
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(dir, "Desktop"));
             Environment.SetEnvironmentVariable("XDG_PICTURES_DIR", Path.Combine(dir, "Pictures"));
+            // Settings saved in this folder, not by an earlier run.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(dir, "Settings"));
 
             Settings.Default.Reset();
             Settings.Default.SwatDir = dir;

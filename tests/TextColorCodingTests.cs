@@ -2,6 +2,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SWAT4_Assistant.ExtendedControls;
+using SWAT4_Assistant.Properties;
 using Xunit;
 
 namespace SWAT4_Assistant.Tests
@@ -99,6 +100,9 @@ namespace SWAT4_Assistant.Tests
         public void ApplyGradientPutsOneColourBeforeEachCharacter()
         {
             Gui.NewGameFolder();
+            // The settings are saved when the game folder is chosen, before the dialog reads the colours.
+            Settings.Default.Save();
+            Settings.Default.Reload();
             using (MainForm form = Gui.ShowMainForm())
             {
                 Control page = Gui.Page(form, "textColorCodingControl");
