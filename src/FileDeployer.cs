@@ -52,18 +52,18 @@ namespace SWAT4_Assistant
                             {
                                 string destinationDir = p.Directory + "\\" + Path.GetFileName(file);
 
-                                // File.Move will not replace an existing file, so the destination
-                                // is deleted first when overwriting.
-                                if (_overwriteOld)
-                                {
-                                    if (File.Exists(destinationDir))
-                                        File.Delete(destinationDir);
-                                }
-
                                 // A source already moved or deleted is skipped without counting or
                                 // any message.
                                 if (File.Exists(file))
                                 {
+                                    // File.Move will not replace an existing file, so the destination
+                                    // is deleted first when overwriting, unless it is the source.
+                                    if (_overwriteOld)
+                                    {
+                                        if (File.Exists(destinationDir) && !Path.GetFullPath(destinationDir).Equals(Path.GetFullPath(file), StringComparison.OrdinalIgnoreCase))
+                                            File.Delete(destinationDir);
+                                    }
+
                                     File.Move(file, destinationDir);
                                     _deployCount++;
                                     break;
