@@ -498,8 +498,7 @@ namespace SWAT4_Assistant
 						string text3 = addKeyForm.SectionName.Trim();
 						// The flag is the negation of what ModifyValue returns, so the add branch
 						// runs when ModifyValue reports false. The existing-key branch adds no
-						// grid row, so the new value does not appear in the table until the file
-						// is reloaded.
+						// grid row; the key's row shows the new value instead.
 						bool flag = !this._iniEditor.ModifyValue(text3, text, text2, addKeyForm.AutoCreateSection, true);
 						string notification;
 						if (flag)
@@ -517,6 +516,14 @@ namespace SWAT4_Assistant
 						{
 							notification = string.Format("Key {0} adready exists under section {1}, the value was adjusted appropriately", text, text3);
 							TocControl.AddNotification(notification, TocControl.NotifyType.Warning);
+							foreach (DataGridViewRow row in this.dataGridView.Rows)
+							{
+								if (text.Equals(Convert.ToString(row.Cells[0].Value), StringComparison.OrdinalIgnoreCase) && text3.Equals(Convert.ToString(row.Cells[2].Value), StringComparison.OrdinalIgnoreCase))
+								{
+									row.Cells[1].Value = text2;
+									break;
+								}
+							}
 						}
 						this.IniModified = true;
 					}
@@ -569,8 +576,7 @@ namespace SWAT4_Assistant
 		private void dataGridView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			// A right click toggles a value that reads "true" or "false", ignoring case, and
-			// writes back "True" or "False". For any other value nothing is changed, yet
-			// IniModified is still set.
+			// writes back "True" or "False". For any other value nothing is changed.
 			if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
 			{
 				DataGridViewCell dataGridViewCell = this.dataGridView.Rows[e.RowIndex].Cells[1];
@@ -588,31 +594,33 @@ namespace SWAT4_Assistant
 				bool flag = false;
 				if (text2.Equals("true", StringComparison.InvariantCultureIgnoreCase))
 				{
-					// The grid cell changes before the editor does, so if ModifyValue returns
-					// false the grid and file content can disagree.
-					dataGridViewCell.Value = "False";
+					// The grid cell changes only once the editor has, so the two agree.
 					flag = this._iniEditor.ModifyValue(text3, text, text2, "False", false, false);
+					if (flag)
+						dataGridViewCell.Value = "False";
 				}
 				else if (text2.Equals("false", StringComparison.InvariantCultureIgnoreCase))
 				{
-					dataGridViewCell.Value = "True";
 					flag = this._iniEditor.ModifyValue(text3, text, text2, "True", false, false);
+					if (flag)
+						dataGridViewCell.Value = "True";
 				}
 				if (flag)
 				{
 					TocControl.AddNotification(text + "'s boolean was toggled", TocControl.NotifyType.Success);
+					this.IniModified = true;
 				}
-				this.IniModified = true;
 			}
 		}
 		private void dataGridView_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.Control && e.KeyCode == Keys.C)
+			if (e.Control && e.KeyCode == Keys.C && this.dataGridView.SelectedRows.Count > 0)
 			{
-				// Copies the value of the first selected row only, and assumes at least one row is
-				// selected.
-				string obj = this.dataGridView.SelectedRows[0].Cells[1].Value.ToString();
-				Clipboard.SetText(obj);
+				// Copies the value of the first selected row only. The clipboard takes no empty
+				// text, so an empty value is not copied.
+				string obj = Convert.ToString(this.dataGridView.SelectedRows[0].Cells[1].Value);
+				if (obj.Length > 0)
+					Clipboard.SetText(obj);
 				e.Handled = true;
 			}
 		}
@@ -754,9 +762,8 @@ namespace SWAT4_Assistant
 				{
 					if (this._currentFileReadOnly)
 					{
-						// Clearing read-only writes Archive | Normal, which replaces every other
-						// attribute the file had, such as Hidden.
-						File.SetAttributes(this._iniEditor.FilePath, FileAttributes.Archive | FileAttributes.Normal);
+						// Only the read-only flag changes; other attributes, such as Hidden, stay.
+						File.SetAttributes(this._iniEditor.FilePath, File.GetAttributes(this._iniEditor.FilePath) & ~FileAttributes.ReadOnly);
 						this._currentFileReadOnly = false;
 						this.btnMakeWritable.MouseEnterImage = Resources.UnLockIllum;
 						this.btnMakeWritable.MouseLeaveImage = Resources.UnLock;
@@ -764,9 +771,7 @@ namespace SWAT4_Assistant
 					}
 					else
 					{
-						// Setting read-only also writes the full attribute set, ReadOnly |
-						// Archive, rather than adding the flag to the existing attributes.
-						File.SetAttributes(this._iniEditor.FilePath, FileAttributes.ReadOnly | FileAttributes.Archive);
+						File.SetAttributes(this._iniEditor.FilePath, File.GetAttributes(this._iniEditor.FilePath) | FileAttributes.ReadOnly);
 						this._currentFileReadOnly = true;
 						this.btnMakeWritable.MouseEnterImage = Resources.LockIllum;
 						this.btnMakeWritable.MouseLeaveImage = Resources.Lock;

@@ -110,6 +110,10 @@ namespace SWAT4_Assistant.Tests
                 Gui.Raise(find, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal("WindowedViewportY", grid.SelectedRows.Cast<DataGridViewRow>().Single().Cells[0].Value);
 
+                // Ctrl+C with no row selected copies nothing.
+                grid.ClearSelection();
+                Gui.Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.C));
+
                 FileInfo ini = new FileInfo(Path.Combine(game, "Content", "System", "SWAT4.ini"));
                 Gui.Click(page, "btnMakeWritable");
                 ini.Refresh();
