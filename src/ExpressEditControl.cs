@@ -225,7 +225,9 @@ namespace SWAT4_Assistant
 				}
 				catch (Exception ex)
 				{
+					// Without its backup the original map is not overwritten.
 					TocControl.AddNotification(ex.Message, TocControl.NotifyType.Error);
+					return;
 				}
 			}
 			///write the new swat_splashscene map back the the maps directory
@@ -307,13 +309,10 @@ namespace SWAT4_Assistant
 			if (File.Exists(path))
 			{
 				IniEditor editor = new IniEditor(path);
-				// The save result is not checked, so the success message below follows even if the
-				// save reported an error.
 				editor.ModifyValue("[IpDrv.TcpNetDriver]", "AllowDownloads", "True", false, true);
-				SaveIniEditor(editor);
-
-				TocControl.AddNotification("You are now able to auto-download maps in SWAT4",
-					TocControl.NotifyType.Success);
+				if (SaveIniEditor(editor))
+					TocControl.AddNotification("You are now able to auto-download maps in SWAT4",
+						TocControl.NotifyType.Success);
 			}
 			else TocControl.AddNotification("Could not find \"" + path + "\"",
 				TocControl.NotifyType.Error);
@@ -323,10 +322,9 @@ namespace SWAT4_Assistant
 			{
 				IniEditor editor2 = new IniEditor(path2);
 				editor2.ModifyValue("[IpDrv.TcpNetDriver]", "AllowDownloads", "True", false, true);
-				SaveIniEditor(editor2);
-
-				TocControl.AddNotification("You are now able to auto-download maps in SWAT4 TSS",
-					TocControl.NotifyType.Success);
+				if (SaveIniEditor(editor2))
+					TocControl.AddNotification("You are now able to auto-download maps in SWAT4 TSS",
+						TocControl.NotifyType.Success);
 			}
 			else TocControl.AddNotification("Could not find \"" + path2 + "\"",
 				TocControl.NotifyType.Warning);

@@ -241,10 +241,11 @@ namespace SWAT4_Assistant
                 bool result = inputIni.ModifyValue("[Engine.Input]", txtInput.Text, txtDelayedInput.Text, false, false);
                 bool success = ExpressEditControl.SaveIniEditor(inputIni);
 
-                // The notification reports whether the key was found and modified.
-                if (result)
+                // The notification reports whether the key was found and modified; a failed save
+                // was reported by SaveIniEditor.
+                if (result && success)
                     TocControl.AddNotification(txtInput.Text + " key was successfully modifed", TocControl.NotifyType.Success);
-                else
+                else if (!result)
                 {
                     string message = string.Format("Could not find key {0} in section {1} and was unable to modify its value",
                         txtInput.Text, "[Engine.Input]");

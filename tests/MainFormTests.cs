@@ -42,11 +42,18 @@ namespace SWAT4_Assistant.Tests
         {
             string game = Gui.NewGameFolder();
             string[] backups = { Path.GetFullPath("backups/swat_splashscene - orig backup.s4m"), Path.GetFullPath("backups/swat_splashscene - TSS backup.s4m") };
-            foreach (string backup in backups)
-                File.Delete(backup);
+            Directory.CreateDirectory("backups");
 
             using (MainForm form = Gui.ShowMainForm())
             {
+                // Where no backup can be made, the maps are left as they are.
+                Directory.Delete("backups", true);
+                File.WriteAllText("backups", "");
+                Gui.Answer(DialogResult.Yes);
+                Gui.Click(form, "btnUseBackDrop");
+                File.Delete("backups");
+                Assert.StartsWith("Placeholder for the game map", File.ReadAllText(Path.Combine(game, "Content", "Maps", "swat_splashscene.s4m")));
+
                 Gui.Answer(DialogResult.Yes);
                 Gui.Click(form, "btnUseBackDrop");
             }

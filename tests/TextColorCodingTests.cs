@@ -27,6 +27,15 @@ namespace SWAT4_Assistant.Tests
                 Gui.Click(page, "btnApply");
                 Assert.Equal(before, Gui.Lines(userIni));
                 Assert.Contains("Error: Could not find key F9 in section [Engine.Input] and was unable to modify its value", Gui.Notifications(form));
+
+                // A file another program holds open is not written, and no success is told.
+                using (new FileStream(userIni, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Gui.Find<TextBox>(page, "txtInput").Text = "F6";
+                    Gui.Click(page, "btnApply");
+                }
+                Assert.Contains("Error: Could not save changes to: \"" + game + "\\ContentExpansion\\System\\User.ini\"", Gui.Notifications(form));
+                Assert.Single(Gui.Notifications(form), n => n == "Success: F6 key was successfully modifed");
             }
         }
 
