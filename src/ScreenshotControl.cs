@@ -71,6 +71,8 @@ namespace SWAT4_Assistant
         {
             try
             {
+                // The previews of an earlier load, of either game, are replaced.
+                pnlLayout.Controls.Clear();
                 if (!Directory.Exists(dir))
                     return;
                 // A missing folder returns silently. A folder with no .bmp files produces a

@@ -44,7 +44,7 @@ namespace SWAT4_Assistant
           summary.Add(_BULLET_CHAR + name + " has joined the server");
         }
 
-        m = Regex.Match(_content[i], "NetComeGo: Close TcpipConnection\\d+ (?<IP>\\d\\d\\d\\.\\d\\d\\d\\.\\d{1,3}\\.\\d\\d\\d)");
+        m = Regex.Match(_content[i], "NetComeGo: Close TcpipConnection\\d+ (?<IP>\\d{1,3}\\.\\d{1,3}\\.\\d{1,3}\\.\\d{1,3})");
         // The player's name is expected on the line after the disconnect. On the last line there
         // is no next line, so no entry is added at all.
         if (m.Success == true && i + 1 < _content.Length)

@@ -21,9 +21,10 @@ namespace SWAT4_Assistant.Tests
             using (MainForm form = Gui.ShowMainForm())
             {
                 Control page = Gui.Page(form, "screenshotControl");
-                // The window loads the base game's screenshots when it opens.
+                // The window loads the base game's screenshots when it opens; the expansion's
+                // replace them.
                 Gui.Click(page, "btnSwatTSS");
-                Assert.Equal(new[] { game + "/Content/System/Shot0001.bmp", game + "/ContentExpansion/System/Shot0001.bmp" },
+                Assert.Equal(new[] { game + "/ContentExpansion/System/Shot0001.bmp" },
                     Previews(page).Select(p => p.FileName.Replace('\\', '/')));
 
                 TrackBar slider = Gui.Find<TrackBar>(page, "trackBar");
@@ -34,6 +35,7 @@ namespace SWAT4_Assistant.Tests
                 File.Delete(Path.Combine(game, "Content", "System", "Shot0001.bmp"));
                 Gui.Click(page, "btnSwat");
                 Assert.Equal("Warning: No screenshots in \"" + game + "\\Content\\System\"", Gui.Notifications(form).Last());
+                Assert.Empty(Previews(page));
             }
         }
 
