@@ -36,6 +36,13 @@ namespace SWAT4_Assistant
         {
             // Skipped while the bar has no width, since the brush and bitmap need a non-zero size.
             if (gradientBar.Width > 0) {
+                // The objects of the last update are released first.
+                if (_LGB != null) {
+                    _LGB.Dispose();
+                    _graphics.Dispose();
+                    _canvas.Dispose();
+                }
+
                 if (chkUseMiddle.Checked) {
                     _LGB = new LinearGradientBrush(Point.Empty, new Point(gradientBar.ClientSize.Width, 0), Settings.Default.StartColor, Settings.Default.EndColor);
 

@@ -337,11 +337,14 @@ namespace SWAT4_Assistant
 
 		/// <summary>
 		/// Shared by all the preview buttons so the preview clears when the pointer leaves any of
-		/// them.
+		/// them. Each hover makes a new bitmap, so the one shown is released.
 		/// </summary>
 		private void Generic_MouseLeave(object sender, EventArgs e)
 		{
+			Image preview = pictureBox.Image;
 			pictureBox.Image = null;
+			if (preview != null)
+				preview.Dispose();
 		}
 
 		private void btnEnableWindowMode_MouseEnter(object sender, EventArgs e)
@@ -498,7 +501,7 @@ namespace SWAT4_Assistant
 			string width = Screen.PrimaryScreen.Bounds.Size.Width.ToString(CultureInfo.InvariantCulture);
 			string height = Screen.PrimaryScreen.Bounds.Size.Height.ToString(CultureInfo.InvariantCulture);
 			string text = "setres " + width + "x" + height;
-			Font font = new Font("Tahoma", 18);
+			using (Font font = new Font("Tahoma", 18))
 			using (Graphics gfx = Graphics.FromImage(resImage))
 			{
 				gfx.TextContrast = 1;

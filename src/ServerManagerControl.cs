@@ -137,6 +137,9 @@ namespace SWAT4_Assistant
             if (ServerRunning) {
                 lblStatus.Text = "Status: Running";
                 TocControl.AddNotification("Server is already running", TocControl.NotifyType.Warning);
+                // The running server is watched as one started here.
+                _crashChecked = false;
+                timer.Start();
                 return;
             }
 
@@ -146,7 +149,8 @@ namespace SWAT4_Assistant
             StartServer();            
             _launching = false;
 
-            lblStatus.Text = "Status: Running";
+            // StartServer starts the timer only when the server started.
+            lblStatus.Text = timer.Enabled ? "Status: Running" : "Status: Idle";
         }
 
         void StartServer()
@@ -179,7 +183,7 @@ namespace SWAT4_Assistant
             lblStatus.Text = "Status: Loading server log";
             LoadDedicatedServerLog();
 
-            lblStatus.Text = "Status: Running";
+            lblStatus.Text = "Status: Idle";
         }
 
         void btnPick_Click(object sender, EventArgs e)

@@ -89,6 +89,12 @@ namespace SelnoNex.UserControls
             var color = ChangeColorBrightness(BackColor, 22);
             Rectangle gradientRect = !_vertical ? new Rectangle(0, 0, Width, Height / 2) : new Rectangle(0, 0, Width / 2, Height);
 
+            if (_LGBDesat != null)
+            {
+                _LGBDesat.Dispose();
+                _LGBIllum.Dispose();
+            }
+
             _LGBDesat = new LinearGradientBrush(gradientRect, Color.LightGray, Color.Silver, (float)angle, true);
             _LGBDesat.WrapMode = WrapMode.TileFlipX;
 
@@ -101,7 +107,11 @@ namespace SelnoNex.UserControls
             // One pixel larger than the control, so a buffer for the full client rectangle fits
             // within the context's maximum.
             _bufferContext.MaximumBuffer = new Size(Width + 1, Height + 1);
-            _bufferedGraphics = _bufferContext.Allocate(CreateGraphics(), ClientRectangle);
+            if (_bufferedGraphics != null)
+                _bufferedGraphics.Dispose();
+            // The window's Graphics only shapes the buffer; OnPaint renders to the paint event's.
+            using (Graphics window = CreateGraphics())
+                _bufferedGraphics = _bufferContext.Allocate(window, ClientRectangle);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -283,7 +293,7 @@ namespace SelnoNex.UserControls
         [DisplayName("Progress Style"), Description("The progress animation style"), Category("Appearance"), DefaultValue(ProgressStyle.Normal)]
         public ProgressStyle Style
         {
-            set { _style = value; }
+            set { _style = value; Invalidate(); }
             get { return _style; }
         }
 
