@@ -34,7 +34,10 @@ namespace SWAT4_Assistant
                         {
                             try
                             {
-                                File.Copy(file, p.Directory + "\\" + Path.GetFileName(file), _overwriteOld);
+                                // With overwrite, a file already in its folder is left as it is; Mono
+                                // empties a file copied onto itself.
+                                if (!_overwriteOld || !Path.GetFullPath(p.Directory + "\\" + Path.GetFileName(file)).Equals(Path.GetFullPath(file), StringComparison.OrdinalIgnoreCase))
+                                    File.Copy(file, p.Directory + "\\" + Path.GetFileName(file), _overwriteOld);
                                 _deployCount++;
                                 // The first profile that succeeds wins. On failure, the loop tries
                                 // the next profile with the same extension.

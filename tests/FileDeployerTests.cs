@@ -114,11 +114,14 @@ namespace SWAT4_Assistant.Tests
                 Assert.Equal("Success: 1 of 1 files deployed", Gui.Notifications(form).Last());
                 Assert.Equal("new map", File.ReadAllText(target));
 
-                // Moving with overwrite a file that is already in its folder keeps it.
-                Gui.Find<RadioButton>(page, "radioMove").Checked = true;
-                Gui.Answer(DialogResult.OK, PickFiles(target));
-                Gui.Click(page, "btnDeploy");
-                Assert.Equal("new map", File.ReadAllText(target));
+                // Copying or moving with overwrite a file that is already in its folder keeps it.
+                foreach (string operation in new[] { "radioCopy", "radioMove" })
+                {
+                    Gui.Find<RadioButton>(page, operation).Checked = true;
+                    Gui.Answer(DialogResult.OK, PickFiles(target));
+                    Gui.Click(page, "btnDeploy");
+                    Assert.Equal("new map", File.ReadAllText(target));
+                }
             }
         }
     }
