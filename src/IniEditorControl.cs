@@ -317,13 +317,11 @@ namespace SWAT4_Assistant
 		}
 		public void PopulateContentComboBox()
 		{
-		    bool readOnlyChecked = this.chkReadOnly.Checked;
-			this.comboContentFiles.FileNames = IniFinder.FindContentFiles(readOnlyChecked);
+			this.comboContentFiles.FileNames = IniFinder.FindContentFiles(this.chkReadOnly.Checked);
 		}
 		public void PopulateContentExpComboBox()
 		{
-            bool readOnlyChecked = this.chkReadOnly.Checked;
-            this.comboContentTSSFiles.FileNames = IniFinder.FindExpansionFiles(readOnlyChecked);
+            this.comboContentTSSFiles.FileNames = IniFinder.FindExpansionFiles(this.chkReadOnly.Checked);
 		}
 		private void btnRefresh_Click(object sender, EventArgs e)
 		{
@@ -372,7 +370,7 @@ namespace SWAT4_Assistant
 				// leaving the lock icon and _currentFileReadOnly unchanged. The constructor
 				// reaches this path before any file is picked.
 				FileAttributes attributes = File.GetAttributes(this._iniEditor.FilePath);
-				this._currentFileReadOnly = ((attributes & FileAttributes.ReadOnly) != (FileAttributes)0);
+				this._currentFileReadOnly = ((attributes & FileAttributes.ReadOnly) != 0);
 				if (this._currentFileReadOnly)
 				{
 					this.btnMakeWritable.MouseEnterImage = Resources.LockIllum;
@@ -455,8 +453,8 @@ namespace SWAT4_Assistant
 				if (e.Row.Cells[1].Value != null)
 				{
 					string value = e.Row.Cells[1].Value.ToString();
-					bool flag = this._iniEditor.RemovePair(section, keyName, value);
-					if (flag)
+					bool removed = this._iniEditor.RemovePair(section, keyName, value);
+					if (removed)
 					{
 						string notification = keyName + " was removed under section: " + section;
 						TocControl.AddNotification(notification, TocControl.NotifyType.Success);
@@ -493,34 +491,34 @@ namespace SWAT4_Assistant
 					addKeyForm.SetSections(this._iniEditor.GetAllSectionNames());
 					if (addKeyForm.ShowDialog() == DialogResult.OK)
 					{
-						string text = addKeyForm.KeyName.Trim();
-						string text2 = addKeyForm.Value.Trim();
-						string text3 = addKeyForm.SectionName.Trim();
-						// The flag is the negation of what ModifyValue returns, so the add branch
-						// runs when ModifyValue reports false. The existing-key branch adds no
-						// grid row; the key's row shows the new value instead.
-						bool flag = !this._iniEditor.ModifyValue(text3, text, text2, addKeyForm.AutoCreateSection, true);
+						string keyName = addKeyForm.KeyName.Trim();
+						string value = addKeyForm.Value.Trim();
+						string sectionName = addKeyForm.SectionName.Trim();
+						// ModifyValue returns true only for a key already there, so the add branch
+						// runs when it reports false. The existing-key branch adds no grid row; the
+						// key's row shows the new value instead.
+						bool keyMissing = !this._iniEditor.ModifyValue(sectionName, keyName, value, addKeyForm.AutoCreateSection, true);
 						string notification;
-						if (flag)
+						if (keyMissing)
 						{
-							notification = string.Format("Key {0} was added under the section {1} with the value {2}", text, text3, text2);
+							notification = string.Format("Key {0} was added under the section {1} with the value {2}", keyName, sectionName, value);
 							TocControl.AddNotification(notification, TocControl.NotifyType.Success);
 							this.dataGridView.Rows.Add(new object[]
 							{
-								text,
-								text2,
-								text3
+								keyName,
+								value,
+								sectionName
 							});
 						}
 						else
 						{
-							notification = string.Format("Key {0} adready exists under section {1}, the value was adjusted appropriately", text, text3);
+							notification = string.Format("Key {0} adready exists under section {1}, the value was adjusted appropriately", keyName, sectionName);
 							TocControl.AddNotification(notification, TocControl.NotifyType.Warning);
 							foreach (DataGridViewRow row in this.dataGridView.Rows)
 							{
-								if (text.Equals(Convert.ToString(row.Cells[0].Value), StringComparison.OrdinalIgnoreCase) && text3.Equals(Convert.ToString(row.Cells[2].Value), StringComparison.OrdinalIgnoreCase))
+								if (keyName.Equals(Convert.ToString(row.Cells[0].Value), StringComparison.OrdinalIgnoreCase) && sectionName.Equals(Convert.ToString(row.Cells[2].Value), StringComparison.OrdinalIgnoreCase))
 								{
-									row.Cells[1].Value = text2;
+									row.Cells[1].Value = value;
 									break;
 								}
 							}
@@ -550,8 +548,8 @@ namespace SWAT4_Assistant
 				// The value captured in CellBeginEdit is passed along with the new value, so the
 				// editor can identify the entry by its previous value as well as by section and
 				// key.
-				bool flag = this._iniEditor.ModifyValue(section, keyName, this._oldValue, newValue, false, false);
-				if (flag)
+				bool modified = this._iniEditor.ModifyValue(section, keyName, this._oldValue, newValue, false, false);
+				if (modified)
 				{
 					TocControl.AddNotification(keyName + " was successfully modified", TocControl.NotifyType.Success);
 				}
@@ -579,35 +577,35 @@ namespace SWAT4_Assistant
 			// writes back "True" or "False". For any other value nothing is changed.
 			if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
 			{
-				DataGridViewCell dataGridViewCell = this.dataGridView.Rows[e.RowIndex].Cells[1];
-				string text = this.dataGridView.Rows[e.RowIndex].Cells[0].Value.ToString();
-				string text2 = string.Empty;
-				string text3 = string.Empty;
+				DataGridViewCell valueCell = this.dataGridView.Rows[e.RowIndex].Cells[1];
+				string keyName = this.dataGridView.Rows[e.RowIndex].Cells[0].Value.ToString();
+				string value = string.Empty;
+				string section = string.Empty;
 				if (this.dataGridView.Rows[e.RowIndex].Cells[1].Value != null)
 				{
-					text2 = this.dataGridView.Rows[e.RowIndex].Cells[1].Value.ToString();
+					value = this.dataGridView.Rows[e.RowIndex].Cells[1].Value.ToString();
 				}
 				if (this.dataGridView.Rows[e.RowIndex].Cells[2].Value != null)
 				{
-					text3 = this.dataGridView.Rows[e.RowIndex].Cells[2].Value.ToString();
+					section = this.dataGridView.Rows[e.RowIndex].Cells[2].Value.ToString();
 				}
-				bool flag = false;
-				if (text2.Equals("true", StringComparison.InvariantCultureIgnoreCase))
+				bool toggled = false;
+				if (value.Equals("true", StringComparison.InvariantCultureIgnoreCase))
 				{
 					// The grid cell changes only once the editor has, so the two agree.
-					flag = this._iniEditor.ModifyValue(text3, text, text2, "False", false, false);
-					if (flag)
-						dataGridViewCell.Value = "False";
+					toggled = this._iniEditor.ModifyValue(section, keyName, value, "False", false, false);
+					if (toggled)
+						valueCell.Value = "False";
 				}
-				else if (text2.Equals("false", StringComparison.InvariantCultureIgnoreCase))
+				else if (value.Equals("false", StringComparison.InvariantCultureIgnoreCase))
 				{
-					flag = this._iniEditor.ModifyValue(text3, text, text2, "True", false, false);
-					if (flag)
-						dataGridViewCell.Value = "True";
+					toggled = this._iniEditor.ModifyValue(section, keyName, value, "True", false, false);
+					if (toggled)
+						valueCell.Value = "True";
 				}
-				if (flag)
+				if (toggled)
 				{
-					TocControl.AddNotification(text + "'s boolean was toggled", TocControl.NotifyType.Success);
+					TocControl.AddNotification(keyName + "'s boolean was toggled", TocControl.NotifyType.Success);
 					this.IniModified = true;
 				}
 			}
@@ -618,9 +616,9 @@ namespace SWAT4_Assistant
 			{
 				// Copies the value of the first selected row only. The clipboard takes no empty
 				// text, so an empty value is not copied.
-				string obj = Convert.ToString(this.dataGridView.SelectedRows[0].Cells[1].Value);
-				if (obj.Length > 0)
-					Clipboard.SetText(obj);
+				string value = Convert.ToString(this.dataGridView.SelectedRows[0].Cells[1].Value);
+				if (value.Length > 0)
+					Clipboard.SetText(value);
 				e.Handled = true;
 			}
 		}
@@ -693,18 +691,18 @@ namespace SWAT4_Assistant
 			{
 				e.SuppressKeyPress = true;
 				this.UnselecteAllRows();
-				Stack<string> allValuesContaining = this.GetAllValuesContaining(this.txtFind.Text);
-				string shortestString = this.GetShortestString(allValuesContaining);
+				Stack<string> allKeysContaining = this.GetAllKeysContaining(this.txtFind.Text);
+				string shortestString = this.GetShortestString(allKeysContaining);
 				// A null result means no key contains the term, so the selection is cleared and
 				// nothing else changes.
 				if (shortestString == null) return;
 				for (int i = 0; i < this.dataGridView.Rows.Count; i++)
 				{
-					string text = this.dataGridView.Rows[i].Cells[0].Value.ToString();
+					string keyName = this.dataGridView.Rows[i].Cells[0].Value.ToString();
 					// The match is lowercased, so it is compared ignoring case. Among keys of
 					// equal shortest length, the one found first in the grid wins. For example,
 					// the term "ammo" with keys "MaxAmmo" and "Ammo" selects "Ammo".
-					if (text.Equals(shortestString, StringComparison.OrdinalIgnoreCase))
+					if (keyName.Equals(shortestString, StringComparison.OrdinalIgnoreCase))
 					{
 						this.dataGridView.Rows[i].Selected = true;
 						this.dataGridView.FirstDisplayedScrollingRowIndex = i;
@@ -713,7 +711,7 @@ namespace SWAT4_Assistant
 				}
 			}
 		}
-		private Stack<string> GetAllValuesContaining(string term)
+		private Stack<string> GetAllKeysContaining(string term)
 		{
 			Stack<string> stack = new Stack<string>();
 			for (int i = 0; i < this.dataGridView.Rows.Count; i++)
@@ -722,29 +720,29 @@ namespace SWAT4_Assistant
 				// The key is converted to a string before the null check on the same cell, so a
 				// null key throws rather than being skipped. The term is read from txtFind instead
 				// of from the parameter.
-				string text = dataGridViewRow.Cells[0].Value.ToString().ToLower();
-				if (dataGridViewRow.Cells[0].Value != null && text.Contains(this.txtFind.Text.ToLower()))
+				string keyName = dataGridViewRow.Cells[0].Value.ToString().ToLower();
+				if (dataGridViewRow.Cells[0].Value != null && keyName.Contains(this.txtFind.Text.ToLower()))
 				{
-					stack.Push(text);
+					stack.Push(keyName);
 				}
 			}
 			return stack;
 		}
 		private string GetShortestString(Stack<string> stringStack)
 		{
-			string text = null;
+			string shortest = null;
 			while (stringStack.Count > 0)
 			{
-				string text2 = stringStack.Pop();
+				string candidate = stringStack.Pop();
 				// Strict less-than keeps the first string popped at each length. Because the stack
 				// pops in reverse grid order, ties among the shortest strings go to the last
 				// matching row pushed.
-				if (text == null || text2.Length < text.Length)
+				if (shortest == null || candidate.Length < shortest.Length)
 				{
-					text = text2;
+					shortest = candidate;
 				}
 			}
-			return text;
+			return shortest;
 		}
 		private void UnselecteAllRows()
 		{
