@@ -27,8 +27,7 @@ namespace SWAT4_Assistant
 
 			//swat4 full screen resolution
 			string path = Properties.Settings.Default.SwatDir + "\\Content\\System\\SWAT4.ini";
-			bool changes1 = SetFullScreenRes(path);
-			if (changes1)
+			if (SetFullScreenRes(path))
 			{
 				// Uses the same primary-screen bounds that were written, e.g. "(1920x1080)".
 				string res = "(" + Screen.PrimaryScreen.Bounds.Width + "x" + Screen.PrimaryScreen.Bounds.Height + ")";
@@ -38,8 +37,7 @@ namespace SWAT4_Assistant
 
 			//swat tss full screen resolution
 			string path2 = Properties.Settings.Default.SwatDir + "\\ContentExpansion\\System\\SWAT4X.ini";
-			bool changes2 = SetFullScreenRes(path2);
-			if (changes2)
+			if (SetFullScreenRes(path2))
 			{
 				string res = "(" + Screen.PrimaryScreen.Bounds.Width + "x" + Screen.PrimaryScreen.Bounds.Height + ")";
 				TocControl.AddNotification("SWAT 4 TSS full-screen resolution set to " + res,
@@ -64,8 +62,7 @@ namespace SWAT4_Assistant
 				string res_y = Screen.PrimaryScreen.Bounds.Height.ToString();
 				editor.ModifyValueOfAll("FullscreenViewportY", res_y);
 
-				bool result = SaveIniEditor(editor);
-				return result;
+				return SaveIniEditor(editor);
 			}
 			else
 			{
@@ -90,8 +87,7 @@ namespace SWAT4_Assistant
 				IniEditor editor = new IniEditor(path);
 				// Only a line with exactly this text is removed; other lines are left as they are.
 				editor.RemoveLine("Suppress=WindowedMode");
-				bool result = SaveIniEditor(editor);
-				if (result)
+				if (SaveIniEditor(editor))
 				{
 					TocControl.AddNotification("Windowed Mode enabled for SWAT4",
 						TocControl.NotifyType.Success);
@@ -108,8 +104,7 @@ namespace SWAT4_Assistant
 			{
 				IniEditor editor2 = new IniEditor(path2);
 				editor2.RemoveLine("Suppress=WindowedMode");
-				bool result2 = SaveIniEditor(editor2);
-				if (result2)
+				if (SaveIniEditor(editor2))
 				{
 					TocControl.AddNotification("Windowed Mode enabled for SWAT4 TSS",
 						TocControl.NotifyType.Success);
@@ -137,8 +132,7 @@ namespace SWAT4_Assistant
 				IniEditor editor = new IniEditor(path);
 				editor.ModifyValue("[Engine.GameEngine]", "EnableDevTools", "True", false, true);
 				editor.ModifyValue("[SwatEd.UnrealEdEngine]", "EnableDevTools", "True", false, true);
-				bool result = SaveIniEditor(editor);
-				if (result)
+				if (SaveIniEditor(editor))
 				{
 					TocControl.AddNotification("Developer tools enabled for SWAT4",
 						TocControl.NotifyType.Success);
@@ -156,8 +150,7 @@ namespace SWAT4_Assistant
 				IniEditor editor2 = new IniEditor(path2);
 				editor2.ModifyValue("[Engine.GameEngine]", "EnableDevTools", "True", false, true);
 				editor2.ModifyValue("[SwatEd.UnrealEdEngine]", "EnableDevTools", "True", false, true);
-				bool result2 = SaveIniEditor(editor2);
-				if (result2)
+				if (SaveIniEditor(editor2))
 				{
 					TocControl.AddNotification("Developer tools enabled for SWAT4 TSS",
 						TocControl.NotifyType.Success);
@@ -489,12 +482,12 @@ namespace SWAT4_Assistant
 		}
 
 		/// <summary>
-		/// The bitmap is 422x226, the same size as pictureBox, so Zoom shows it unscaled. A new
-		/// bitmap is built on every hover.
+		/// The bitmap is the size of pictureBox, so Zoom shows it unscaled. A new bitmap is built
+		/// on every hover.
 		/// </summary>
 		private void btnSetFullScreenRes_MouseEnter(object sender, EventArgs e)
 		{
-			Bitmap resImage = new Bitmap(422, 226);
+			Bitmap resImage = new Bitmap(pictureBox.Width, pictureBox.Height);
 
 			// Invariant culture keeps the digits free of locale formatting, e.g. "setres
 			// 1920x1080".
@@ -508,8 +501,8 @@ namespace SWAT4_Assistant
 				SizeF size = gfx.MeasureString(text, font);
 				// resImage.Width / 2 is integer division (211), and the float half text width is
 				// then subtracted from it to centre the text.
-				float x = (float)(resImage.Width / 2 - size.Width / 2);
-				float y = (float)(resImage.Height / 2 - size.Height / 2);
+				float x = resImage.Width / 2 - size.Width / 2;
+				float y = resImage.Height / 2 - size.Height / 2;
 
 				PointF point = new PointF(x, y);
 
@@ -575,11 +568,11 @@ namespace SWAT4_Assistant
 			// Server.lnk", overwriting any earlier one.
 			if (File.Exists(path2))
 			{
-				CreateServerShortcutToEditor(path2);
+				CreateServerShortcutToLauncher(path2);
 			}
 			else if (File.Exists(path))
 			{
-				CreateServerShortcutToEditor(path);
+				CreateServerShortcutToLauncher(path);
 			}
 			else
 			{
@@ -588,7 +581,7 @@ namespace SWAT4_Assistant
 			}
 		}
 
-		private void CreateServerShortcutToEditor(string path)
+		private void CreateServerShortcutToLauncher(string path)
 		{
 			try
 			{
