@@ -56,9 +56,8 @@ namespace SWAT4_Assistant
 			this.listBoxBackup.Visible = this.listBoxPrimary.Visible = false;
 			this.lblDir.Text = _hostageArchPath;
 
-			// Column 4 is Average Skill, which hostages have no value for; this index follows the
-			// column order set in the designer.
-			this.dataGridView.Columns[4].Visible = false;
+			// Hostages have no Average Skill value.
+			this.clmAverageSkill.Visible = false;
 
 			this.radioEnemy.Checked = false;
 			this.radioHostage.Checked = true;
@@ -77,7 +76,7 @@ namespace SWAT4_Assistant
 			this.listBoxBackup.Visible = this.listBoxPrimary.Visible = true;
 			this.lblDir.Text = _enemyArchPath;
 
-			this.dataGridView.Columns[4].Visible = true;
+			this.clmAverageSkill.Visible = true;
 
 			this.radioEnemy.Checked = true;
 			this.radioHostage.Checked = false;
@@ -191,10 +190,10 @@ namespace SWAT4_Assistant
 						if( match.Success )
 						{
 							float min = 0, max = 0;
-							var a = float.TryParse( match.Groups["Min"].Value, out min );
-							var b = float.TryParse( match.Groups["Max"].Value, out max );
+							var minParsed = float.TryParse( match.Groups["Min"].Value, out min );
+							var maxParsed = float.TryParse( match.Groups["Max"].Value, out max );
 
-							if( a && b )
+							if( minParsed && maxParsed )
 								arch.AverageMorale = (int) ( ( ( min + max ) / 2 ) * 100 + 0.5 );
 						}
 					}
@@ -202,12 +201,12 @@ namespace SWAT4_Assistant
 					arch.CharacterType = ed.GetValueOfKey( "CharacterType", id );
 
 					// Aggressive chance
-					string key = ed.GetValueOfKey( "AggressiveChance", id );
+					string aggressiveChance = ed.GetValueOfKey( "AggressiveChance", id );
 					float ag = 0f;
 					// float.TryParse uses the current culture, so on a system whose decimal
 					// separator is a comma a value like "0.5" may not parse, and the chance stays
 					// at its default.
-					bool agSuccess = float.TryParse( key, out ag );
+					bool agSuccess = float.TryParse( aggressiveChance, out ag );
 					if( agSuccess )
 						arch.AggressiveChance = (int) ( ag * 100 + 0.5 );
 
@@ -276,19 +275,19 @@ namespace SWAT4_Assistant
 						if( match.Success )
 						{
 							float min = 0, max = 0;
-							var a = float.TryParse( match.Groups["Min"].Value, out min );
-							var b = float.TryParse( match.Groups["Max"].Value, out max );
+							var minParsed = float.TryParse( match.Groups["Min"].Value, out min );
+							var maxParsed = float.TryParse( match.Groups["Max"].Value, out max );
 
-							if( a && b )
+							if( minParsed && maxParsed )
 								arch.AverageMorale = (int) ( ( ( min + max ) / 2 ) * 100 + 0.5 );
 						}
 					}
 
 					arch.CharacterType = ed.GetValueOfKey( "CharacterType", id );
 
-					string key = ed.GetValueOfKey( "AggressiveChance", id );
+					string aggressiveChance = ed.GetValueOfKey( "AggressiveChance", id );
 					float ag = 0f;
-					bool agSuccess = float.TryParse( key, out ag );
+					bool agSuccess = float.TryParse( aggressiveChance, out ag );
 					if( agSuccess )
 						arch.AggressiveChance = (int) ( ag * 100 + 0.5 );
 

@@ -53,7 +53,7 @@ namespace SWAT4_Assistant
                         {
                             try
                             {
-                                string destinationDir = p.Directory + "\\" + Path.GetFileName(file);
+                                string destinationFile = p.Directory + "\\" + Path.GetFileName(file);
 
                                 // A source already moved or deleted is skipped without counting or
                                 // any message.
@@ -63,11 +63,11 @@ namespace SWAT4_Assistant
                                     // is deleted first when overwriting, unless it is the source.
                                     if (_overwriteOld)
                                     {
-                                        if (File.Exists(destinationDir) && !Path.GetFullPath(destinationDir).Equals(Path.GetFullPath(file), StringComparison.OrdinalIgnoreCase))
-                                            File.Delete(destinationDir);
+                                        if (File.Exists(destinationFile) && !Path.GetFullPath(destinationFile).Equals(Path.GetFullPath(file), StringComparison.OrdinalIgnoreCase))
+                                            File.Delete(destinationFile);
                                     }
 
-                                    File.Move(file, destinationDir);
+                                    File.Move(file, destinationFile);
                                     _deployCount++;
                                     break;
                                 }

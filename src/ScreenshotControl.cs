@@ -153,7 +153,7 @@ namespace SWAT4_Assistant
                 Directory.CreateDirectory(myPics);
 
             List<string> fullFileNames = new List<string>();
-            bool doCloseBrace = false;
+            bool moveFailed = false;
 
             if (Directory.Exists(contentDir))
                 fullFileNames.AddRange(Directory.GetFiles(contentDir, "*.bmp"));
@@ -187,14 +187,14 @@ namespace SWAT4_Assistant
                 catch (Exception ex)
                 {
                     TocControl.AddNotification(ex.Message, TocControl.NotifyType.Error);
-                    doCloseBrace = true;
+                    moveFailed = true;
                 }
             }
 
             pnlLayout.ResumeLayout();
 
             // The success message appears only if every file moved without an exception.
-            if (!doCloseBrace)
+            if (!moveFailed)
             {
                 string succNotifyText = "All screenshots moved to \"" + myPics + "\"";
                 TocControl.AddNotification(succNotifyText, TocControl.NotifyType.Success);

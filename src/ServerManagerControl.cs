@@ -57,7 +57,7 @@ namespace SWAT4_Assistant
 
                 // With an interval of 7, the restart happens on the seventh tick, about seven
                 // seconds after the server was found gone.
-                if (_elapsedSecs >= (decimal)nudRestartInterval.Value) {
+                if (_elapsedSecs >= nudRestartInterval.Value) {
                     //Reset
                     lblCountDown.Visible = false;                    
                     lblCountDown.Text = lblCountDown.Tag.ToString() + " 0";

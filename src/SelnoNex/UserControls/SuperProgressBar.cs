@@ -95,10 +95,10 @@ namespace SelnoNex.UserControls
                 _LGBIllum.Dispose();
             }
 
-            _LGBDesat = new LinearGradientBrush(gradientRect, Color.LightGray, Color.Silver, (float)angle, true);
+            _LGBDesat = new LinearGradientBrush(gradientRect, Color.LightGray, Color.Silver, angle, true);
             _LGBDesat.WrapMode = WrapMode.TileFlipX;
 
-            _LGBIllum = new LinearGradientBrush(gradientRect, BackColor, color, (float)angle, true);
+            _LGBIllum = new LinearGradientBrush(gradientRect, BackColor, color, angle, true);
             _LGBIllum.WrapMode = WrapMode.TileFlipX;
         }
 
